@@ -7,7 +7,7 @@ namespace libmpv.Extensions
         /// </summary>
         public static bool IsNullOrEmpty(string value)
         {
-            return value == null || value.Length == 0;
+            return string.IsNullOrEmpty(value);
         }
 
         /// <summary>
