@@ -120,8 +120,6 @@ public sealed class HashUtil
         }
         catch
         {
-        }
-        {
             // Any exception from hashing or encoding ends up here, so callers see null rather than
             // an exception.
             return null;
@@ -142,8 +140,6 @@ public sealed class HashUtil
         }
         catch
         {
-        }
-        {
             return null;
         }
     }
@@ -161,8 +157,6 @@ public sealed class HashUtil
             return hex;
         }
         catch
-        {
-        }
         {
             return null;
         }
