@@ -115,8 +115,7 @@ public sealed class HashUtil
             {
                 bytes = algorithm.ComputeHash(System.Text.Encoding.UTF8.GetBytes(value));
             }
-            string hex = ToHex(bytes, 0, bytes.Length, letterBase);
-            return hex;
+            return ToHex(bytes, 0, bytes.Length, letterBase);
         }
         catch
         {
@@ -135,8 +134,7 @@ public sealed class HashUtil
             {
                 bytes = algorithm.ComputeHash(System.Text.Encoding.UTF8.GetBytes(value));
             }
-            string hex = ToHex(bytes, 0, bytes.Length, letterBase);
-            return hex;
+            return ToHex(bytes, 0, bytes.Length, letterBase);
         }
         catch
         {
@@ -153,8 +151,7 @@ public sealed class HashUtil
             {
                 bytes = algorithm.ComputeHash(System.Text.Encoding.UTF8.GetBytes(value));
             }
-            string hex = ToHex(bytes, 0, bytes.Length, letterBase);
-            return hex;
+            return ToHex(bytes, 0, bytes.Length, letterBase);
         }
         catch
         {
