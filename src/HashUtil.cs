@@ -165,10 +165,8 @@ public sealed class HashUtil
         // base 'A' or "3f" with base 'a'.
         int length = count * 2;
         char[] chars = new char[length];
-        int index;
         int source = offset;
-        index = 0;
-        for (; index < length; index += 2)
+        for (int index = 0; index < length; index += 2)
         {
             byte current = bytes[source++];
             chars[index] = HexDigit(current / 16, letterBase);
