@@ -5,9 +5,7 @@ public static class PathExtensions
     /// </summary>
     public static string CreateTimestampedPath(this string directory, string name, string extension)
     {
-        System.DateTime now
-            =
-            System.DateTime.UtcNow;
+        System.DateTime now = System.DateTime.UtcNow;
         string stamp = string.Format(ResourceStrings.Lookup(979306808), new object[] { now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second, now.Millisecond });
         if (!System.IO.Directory.Exists(directory))
             System.IO.Directory.CreateDirectory(directory);
