@@ -183,6 +183,6 @@ public sealed class HashUtil
             return (char)(value + 48);
         }
         else
-        return (char)(value - 10 + letterBase);
+            return (char)(value - 10 + letterBase);
     }
 }
