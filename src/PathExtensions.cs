@@ -6,7 +6,7 @@ public static class PathExtensions
     public static string CreateTimestampedPath(this string directory, string name, string extension)
     {
         System.DateTime now = System.DateTime.UtcNow;
-        string stamp = string.Format(ResourceStrings.Lookup(979306808), new object[] { now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second, now.Millisecond });
+        string stamp = string.Format(ResourceStrings.Lookup(979306808), now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second, now.Millisecond);
         if (!System.IO.Directory.Exists(directory))
             System.IO.Directory.CreateDirectory(directory);
         string path = System.IO.Path.Combine(directory, name + ResourceStrings.Lookup(979306982) + stamp + ResourceStrings.Lookup(979307006) + extension);
